@@ -1,0 +1,362 @@
+/*
+ * Parses one dictionary entry given as an XML string and regroups it into Japanese groups and
+ * English groups that are ready for display. All parsing happens in the constructor. It first
+ * builds one group for each reading that carries re_restr, pairing that reading with the k_ele
+ * forms it names. It then gathers every reading and kanji not yet placed into one final group.
+ * Each sense element becomes an EnglishGroup through MakeEnglishEntry. The constructor is the only
+ * writer of both lists, so callers read them after construction.
+ */
+using System;
+using System.Xml;
+
+namespace OmegaJi
+{
+	/// <summary>
+	/// Enhances the organization of the wide range of entry types into easier to interpret chunks.
+	/// </summary>
+	public class ParserObjectClass
+	{
+        #region Data Members
+
+        /// <summary>
+        /// Holds JapaneseGroup objects: first one group per restricted reading, in document order,
+        /// then at most one group of the remaining forms.
+        /// </summary>
+        public System.Collections.ArrayList JAPANESEgroups; //1..3 per entry (ja) kanji/kana
+        /// <summary>
+        /// Holds EnglishGroup objects, one per sense element, in document order.
+        /// </summary>
+        public System.Collections.ArrayList ENGLISHgroups; //1..20 per entry (en) Gloss:s    
+        
+        #endregion
+
+
+        /// <summary>
+        /// Entry must be a well-formed XML string whose root holds r_ele, k_ele and sense elements,
+        /// or LoadXml throws an XmlException before either list is filled.
+        /// </summary>
+        public ParserObjectClass(string Entry)
+		{
+			JAPANESEgroups = new System.Collections.ArrayList();
+			ENGLISHgroups = new System.Collections.ArrayList();
+
+			//... create document
+            System.Xml.XmlDocument Doc = new System.Xml.XmlDocument();
+            // With no resolver, external DTDs and entities named in the entry are not fetched.
+            Doc.XmlResolver = null;
+			Doc.LoadXml(Entry);
+
+			//... get the root element
+            System.Xml.XmlElement Root = Doc.DocumentElement;
+
+			// JAPANESE ENTRY SECTION
+			//-----------------------------------------------------------------__
+			{		
+                System.Xml.XmlElement c;
+                System.Xml.XmlElement b;
+				KanaKanji kk;
+				JapaneseGroup jg;
+
+                // Keep track of kanji-w/reading so duplicates are not displayed.
+                System.Collections.Hashtable keys_used = new System.Collections.Hashtable(); 
+
+				// Process each of the repeated r_ele (reading element) elements.
+                System.Xml.XmlElement element1;
+                // keys_used records every kana and kanji text placed in a restricted group. The
+                // second pass reads it to decide what is left over.
+                foreach (System.Xml.XmlElement element1_loopVariable in Root.GetElementsByTagName("r_ele"))
+                {
+                    element1 = element1_loopVariable;
+                    // Only readings that carry re_restr start their own group here. Every other
+                    // reading waits for the leftover pass below.
+                    if (element1.GetElementsByTagName("re_restr").Count > 0)
+                    {
+                        jg = new JapaneseGroup();
+                        // The indexer returns the first reb child. If a reading has no reb, b is
+                        // null and InnerText throws, so every r_ele needs a reb.
+                        b = (System.Xml.XmlElement) (element1["reb"]);
+                        kk = new KanaKanji();
+
+                        // Read in the Kana-only element
+                        kk.Text = b.InnerText.Trim();
+                        // Only the key's presence matters. The stored value 1 is never read, and
+                        // the leftover pass tests for null.
+                        keys_used[kk.Text] = 1;
+
+
+                        System.Xml.XmlElement element2;
+                        foreach (System.Xml.XmlElement element2_loopVariable in element1.GetElementsByTagName("re_inf"))
+                        {
+                            element2 = element2_loopVariable;
+                            kk.Comment.Add(element2.InnerText.Trim());
+                        }
+
+                        if (element1.GetElementsByTagName("re_nokanji").Count > 0)
+                        {
+                            kk.Comment.Add("Not the true reading of the kanji");
+                        }
+                        // The reading goes in first and alone, so each restricted group holds
+                        // exactly one kana form.
+                        jg.KanaList.Add(kk);
+
+                        // Look up the entries in k_ele that are restricted by this one, by traversing the k_ele sections
+                        System.Xml.XmlElement element3;
+                        foreach (System.Xml.XmlElement element3_loopVariable in element1.GetElementsByTagName("re_restr"))
+                        {
+                            element3 = element3_loopVariable;
+                            System.Xml.XmlElement element4;
+                            // Every k_ele is scanned for each re_restr, and kanji are matched by
+                            // trimmed text. Example: a reading with re_restr A and B, in an entry
+                            // with kanji A, B and C, gives a group with kanji A and B, and C is
+                            // left for the final group. A re_restr that names no keb adds nothing.
+                            // A kanji named by two readings appears in both groups.
+                            foreach (System.Xml.XmlElement element4_loopVariable in Root.GetElementsByTagName("k_ele"))
+                            {
+                                element4 = element4_loopVariable;
+                                // A k_ele without a keb would make c null and InnerText throw
+                                // here.
+                                c = (System.Xml.XmlElement) (element4["keb"]);
+                                if ((c.InnerText.Trim() == element3.InnerText.Trim()))
+                                {
+                                    // Kanji form that is restricted by the current Kana-only grp.                
+                                    kk = new KanaKanji();
+                                    kk.Text = c.InnerText.Trim();
+                                    // Marking the kanji keeps it out of the leftover group built
+                                    // below.
+                                    keys_used[kk.Text] = 1;
+
+                                    //... store the comments in the object class
+                                    System.Xml.XmlElement element5;
+                                    foreach (System.Xml.XmlElement element5_loopVariable in element4.GetElementsByTagName("ke_inf"))
+                                    {
+                                        element5 = element5_loopVariable;
+                                        kk.Comment.Add(element5.InnerText.Trim());
+                                    }
+                                    jg.KanjiList.Add(kk);
+                                } //end if
+
+                            } //end foreach k_ele
+                        } //end foreach re_restr
+                        // The group is added even when no kanji matched, and then it holds only
+                        // the reading.
+                        JAPANESEgroups.Add(jg);
+                    } //end if re_restr > 0
+                } //end foreach r_ele
+
+				// Deal with unrestricted Kana-Only and Kanji only grouped readings/entries separately.
+				jg = new JapaneseGroup();
+                {
+                    System.Xml.XmlElement element6;
+                    // A single fresh group collects the leftovers from both loops, so every
+                    // unrestricted reading ends up beside every unrestricted kanji.
+                    foreach (System.Xml.XmlElement element6_loopVariable in Root.GetElementsByTagName("r_ele"))
+                    {
+                        element6 = element6_loopVariable;
+                        b = (System.Xml.XmlElement) (element6["reb"]);
+
+                        // The Hashtable indexer returns null for a missing key instead of
+                        // throwing, so null means this text was not placed in a restricted group.
+                        // This pass adds nothing to keys_used.
+                        if ((keys_used[b.InnerText.Trim()] == null))
+                        {
+                            kk = new KanaKanji();
+                            kk.Text = b.InnerText.Trim();
+
+                            System.Xml.XmlElement element7;
+                            foreach (System.Xml.XmlElement element7_loopVariable in element6.GetElementsByTagName("re_inf"))
+                            {
+                                element7 = element7_loopVariable;
+                                kk.Comment.Add(element7.InnerText.Trim());
+                            }
+
+                            // Leftover readings get the same comments as restricted ones, so both
+                            // paths render alike.
+                            if (element6.GetElementsByTagName("re_nokanji").Count > 0)
+                            {
+                                kk.Comment.Add("Not the true reading of the kanji");
+                            }
+
+                            jg.KanaList.Add(kk);
+                        }
+                    } //end foreach r_ele
+
+                    System.Xml.XmlElement element8;
+                    foreach (System.Xml.XmlElement element8_loopVariable in Root.GetElementsByTagName("k_ele"))
+                    {
+                        element8 = element8_loopVariable;
+                        c = (System.Xml.XmlElement) (element8["keb"]);
+
+                        // Kanji that no re_restr named land here, together with all the leftover
+                        // readings gathered above.
+                        if ((keys_used[c.InnerText.Trim()] == null))
+                        {
+                            kk = new KanaKanji();
+                            kk.Text = c.InnerText.Trim();
+
+                            System.Xml.XmlElement element9;
+                            foreach (System.Xml.XmlElement element9_loopVariable in element8.GetElementsByTagName("ke_inf"))
+                            {
+                                element9 = element9_loopVariable;
+                                kk.Comment.Add(element9.InnerText.Trim());
+                            }
+                            jg.KanjiList.Add(kk);
+                        } //end if
+                    } //end foreach k_ele
+                }
+
+                // An empty leftover group is skipped. This happens when every reading had re_restr
+                // and every kanji was matched by one.
+                if (jg.KanjiList.Count > 0 || jg.KanaList.Count > 0)
+                {
+                    JAPANESEgroups.Add(jg);
+                } //end sum grouped lists > 0
+			} // end JAPANESE ENTRY SECTION
+
+			// ENGLISH ENTRY SECTION
+			//-----------------------------------------------------------------__
+            if (Root.GetElementsByTagName("sense").Count > 0)
+            {
+                // Process all of the senses within the entry.
+                System.Xml.XmlElement element10;
+                // GetElementsByTagName searches all descendants of the root in document order.
+                // Sense numbering in the HTML follows this order.
+                foreach (System.Xml.XmlElement element10_loopVariable in Root.GetElementsByTagName("sense"))
+                {
+                    element10 = element10_loopVariable;
+                    MakeEnglishEntry(element10);
+                }
+            } // end ENGLISH ENTRY SECTION
+		} // end constructor
+	
+		//............................................................
+        //............................................................
+        //---------------SUBROUTINES-------------------
+        //............................................................
+        //............................................................
+		void MakeEnglishEntry(XmlElement root)
+		{
+            // Builds one EnglishGroup from a single sense element and appends it. Every search
+            // below is limited to that sense's descendants.
+            EnglishGroup eg = new EnglishGroup();
+
+            // Pick up glosses
+            XmlElement element11;
+            foreach (System.Xml.XmlElement element11_loopVariable in root.GetElementsByTagName("gloss"))
+            {
+                element11 = element11_loopVariable;
+                eg.Gloss.Add(element11.InnerText.Trim());
+            }
+
+            // Pick up parts-of-speech
+            XmlElement element12;
+            // pos, misc and s_inf texts all go into Comment in that order, so part of speech is
+            // listed first when rendered.
+            foreach (System.Xml.XmlElement element12_loopVariable in root.GetElementsByTagName("pos"))
+            {
+                element12 = element12_loopVariable;
+                eg.Comment.Add(element12.InnerText.Trim());
+            }
+
+            XmlElement element13;
+            foreach (System.Xml.XmlElement element13_loopVariable in root.GetElementsByTagName("misc"))
+            {
+                element13 = element13_loopVariable;
+                eg.Comment.Add(element13.InnerText.Trim());
+            }
+
+            XmlElement element14;
+            foreach (System.Xml.XmlElement element14_loopVariable in root.GetElementsByTagName("s_inf"))
+            {
+                element14 = element14_loopVariable;
+                eg.Comment.Add(element14.InnerText.Trim());
+            }
+
+            XmlElement element15;
+            // xref and ant texts share XRef, xrefs first, so later they cannot be told apart.
+            foreach (System.Xml.XmlElement element15_loopVariable in root.GetElementsByTagName("xref"))
+            {
+                element15 = element15_loopVariable;
+                eg.XRef.Add(element15.InnerText.Trim());
+            }
+
+            XmlElement element16;
+            foreach (System.Xml.XmlElement element16_loopVariable in root.GetElementsByTagName("ant"))
+            {
+                element16 = element16_loopVariable;
+                eg.XRef.Add(element16.InnerText.Trim());
+            }
+
+            // Pick up examples
+            XmlElement element17;
+            foreach (System.Xml.XmlElement element17_loopVariable in root.GetElementsByTagName("example"))
+            {
+                element17 = element17_loopVariable;
+                eg.Example.Add(element17.InnerText.Trim());
+            }
+
+            // The group is appended even when the sense has no gloss.
+            ENGLISHgroups.Add(eg);
+		} // end MakeEnglishEntry
+
+        /// <summary>
+        /// Used to store the kanji and kana forms of a group.
+        /// </summary>
+        public class JapaneseGroup
+        {
+            /// <summary>
+            /// Both lists hold KanaKanji objects.
+            /// </summary>
+            public System.Collections.ArrayList KanjiList;
+            public System.Collections.ArrayList KanaList;
+
+            public JapaneseGroup()
+            {
+                KanjiList = new System.Collections.ArrayList();
+                KanaList = new System.Collections.ArrayList();
+            }
+
+        } //end class JapaneseGroup
+
+        /// <summary>
+        /// Used to store an English meaning.
+        /// </summary>
+        public class EnglishGroup
+        {
+            /// <summary>
+            /// Gloss holds gloss texts. Comment holds pos, misc and s_inf texts. XRef holds xref
+            /// and ant texts. Example holds example texts. All of them are trimmed.
+            /// </summary>
+            public System.Collections.ArrayList Gloss;
+            public System.Collections.ArrayList Comment;
+            public System.Collections.ArrayList XRef;
+            public System.Collections.ArrayList Example;
+
+            public EnglishGroup()
+            {
+                Gloss = new System.Collections.ArrayList();
+                Comment = new System.Collections.ArrayList();
+                XRef = new System.Collections.ArrayList();
+                Example = new System.Collections.ArrayList();
+            }
+        } //end class EnglishGroup
+       
+        /// <summary>
+        /// Used to store a kanji or kana form with its comments.
+        /// </summary>
+        public class KanaKanji
+        {
+            /// <summary>
+            /// Text is the trimmed keb or reb. Comment holds the ke_inf or re_inf texts, plus the
+            /// note added for re_nokanji.
+            /// </summary>
+            public string Text;
+            public System.Collections.ArrayList Comment;
+
+            public KanaKanji()
+            {
+                // Text stays null until the parser sets it.
+                Comment = new System.Collections.ArrayList();
+            }
+        } 
+	} // end ParserObjectClass
+}
