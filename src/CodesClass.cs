@@ -153,8 +153,8 @@ namespace OmegaJi {
         /// Returns an empty string if nothing matches.
         /// </summary>
         public string Search (string Code) {
-            foreach (string entry in Codes) {
-                if (entry.Contains("&" + Code.Trim() + ";")) {
+            foreach (string entry in Codes.Keys) {
+                if (("&" + entry + ";").Contains("&" + Code.Trim() + ";")) {
                     return Codes[entry] as string;
                 }
             }
