@@ -49,8 +49,9 @@ namespace OmegaJi {
                 page.Append(rc.HTML);
             }
             page.Append("</body></html>");
-            webBrowser1.DocumentText = page.ToString();
-            return page.ToString();
+            string html = page.ToString();
+            webBrowser1.DocumentText = html;
+            return html;
         }
 
         private void button1_Click (object sender, EventArgs e) {
