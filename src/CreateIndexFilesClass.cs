@@ -101,6 +101,7 @@ namespace OmegaJi {
                 else {
                     System.Windows.Forms.MessageBox.Show("Corrupt JMdict file.");
                     System.Windows.Forms.Application.Exit();
+                    throw new InvalidDataException("Corrupt JMdict file.");
                 }
                 Progress = 2;
 
@@ -124,10 +125,12 @@ namespace OmegaJi {
             }
             catch (System.Exception ex) {
                 System.Windows.Forms.MessageBox.Show(ex.ToString());
+                throw;
             }
         }
 
         public int ProgressCallback () {
+            if (position == null) { return 5; }
             switch (Progress) {
                 case 0: return 5;
                 case 1: return System.Convert.ToInt32(System.Convert.ToDouble(5)+System.Convert.ToDouble(75)*(System.Convert.ToDouble(position.begin)/System.Convert.ToDouble(position.end)));

@@ -34,6 +34,7 @@ namespace OmegaJi {
                 else {
                     System.Windows.Forms.MessageBox.Show("Error while generating index files.");
                     System.Windows.Forms.Application.Exit();
+                    return;
                 }
                 GC.Collect();
             }
@@ -55,6 +56,7 @@ namespace OmegaJi {
             }
             catch (System.Exception) {
                 System.Windows.Forms.MessageBox.Show("Corrupt JMdict_e file.");
+                throw;
             }
             Progress = 40;
             Eigo = new IndexClass("Eigo.db");

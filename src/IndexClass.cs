@@ -38,6 +38,7 @@ namespace OmegaJi
             {
                 Counter++;
                 IndexEntryClass I = new IndexEntryClass(File.ReadLine());  // Indexelemet olvas be, nem bd-ben a sorokat ķgy hķvjuk
+                if (I.data == null) { Counter--; continue; }
                 string Frag = Sub(I.data, KeySize);
                 if (Entries[Frag] == null) Entries[Frag] = new ArrayList();
                 (Entries[Frag] as ArrayList).Add(I);

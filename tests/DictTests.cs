@@ -47,6 +47,34 @@ namespace OmegaJi.Tests {
         }
 
         [Fact]
+        public void GenerationWithoutTheRootElementFailsAndKeepsTheIndexFiles () {
+            string folder = Path.Combine(F.Folder, "noroot");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "JMdict_e"), Stub.Replace("JMdict>", "JM>"));
+            File.Copy(Path.Combine(F.Folder, "Eigo.db"), Path.Combine(folder, "Eigo.db"));
+            // Closes the message boxes, which the generation shows on this thread here.
+            Timer closer = new Timer();
+            closer.Tick += delegate {
+                foreach (Form form in new System.Collections.ArrayList(Application.OpenForms)) {
+                    form.Close();
+                }
+            };
+            closer.Start();
+            Directory.SetCurrentDirectory(folder);
+            try {
+                CreateIndexFilesClass cifc = new CreateIndexFilesClass("JMdict_e");
+                Assert.Throws<InvalidDataException>(() => cifc.GenerateIndexFilesNow());
+                Assert.Equal(5, cifc.ProgressCallback());
+            }
+            finally {
+                closer.Stop();
+                Directory.SetCurrentDirectory(F.Folder);
+            }
+            Assert.Equal(File.ReadAllText(Path.Combine(F.Folder, "Eigo.db")), File.ReadAllText(Path.Combine(folder, "Eigo.db")));
+            Assert.False(File.Exists(Path.Combine(folder, "Kana.db")));
+        }
+
+        [Fact]
         public void ProgressFormClosesWithAnotherResultWhenTheWorkerThrows () {
             ProgressForm pf = new ProgressForm("Loading data.", () => 0, () => { throw new IOException(); });
             Assert.NotEqual(DialogResult.OK, pf.ShowDialog());
