@@ -80,7 +80,7 @@ namespace OmegaJi {
                 switch (cs.search_method) {
                     case StateClass.Search_Methods.Begins_With: results = Eigo.Search_BeginsWith(cs.text); break;
                     case StateClass.Search_Methods.Contains: results = Eigo.Search_Contains(cs.text); break;
-                    case StateClass.Search_Methods.Exact_Match: results = Eigo.Search_ExactMach(cs.text); break;
+                    case StateClass.Search_Methods.Exact_Match: results = Eigo.Search_ExactMatch(cs.text); break;
                 }
             }
             else {
@@ -94,7 +94,7 @@ namespace OmegaJi {
                     switch (cs.search_method) {
                         case StateClass.Search_Methods.Begins_With: ka = Kana.Search_BeginsWith(cs.text); break;
                         case StateClass.Search_Methods.Contains: ka = Kana.Search_Contains(cs.text); break;
-                        default: ka = Kana.Search_ExactMach(cs.text); break;
+                        default: ka = Kana.Search_ExactMatch(cs.text); break;
                     }
                     foreach (IndexEntryClass ikana in ka) {
                         results.Add(ikana);
@@ -105,7 +105,7 @@ namespace OmegaJi {
                     switch (cs.search_method) {
                         case StateClass.Search_Methods.Begins_With: ka = Kanji.Search_BeginsWith(cs.text); break;
                         case StateClass.Search_Methods.Contains: ka = Kanji.Search_Contains(cs.text); break;
-                        default: ka = Kanji.Search_ExactMach(cs.text); break;
+                        default: ka = Kanji.Search_ExactMatch(cs.text); break;
                     }
                     foreach (IndexEntryClass ikanji in ka) {
                         results.Add(ikanji);

@@ -113,7 +113,7 @@ namespace OmegaJi
         /// </summary>
         /// <param name="s">Keresett karakterlįnc</param>
         /// <returns>Vissza adott lista a ÷sszes ķgy keresett szóval</returns>
-        public ArrayList Search_ExactMach(string s)
+        public ArrayList Search_ExactMatch(string s)
         {
             s = s.ToLower();
 
