@@ -61,12 +61,10 @@ namespace OmegaJi
                 System.Collections.Hashtable keys_used = new System.Collections.Hashtable(); 
 
 				// Process each of the repeated r_ele (reading element) elements.
-                System.Xml.XmlElement element1;
                 // keys_used records every kana and kanji text placed in a restricted group. The
                 // second pass reads it to decide what is left over.
-                foreach (System.Xml.XmlElement element1_loopVariable in Root.GetElementsByTagName("r_ele"))
+                foreach (System.Xml.XmlElement element1 in Root.GetElementsByTagName("r_ele"))
                 {
-                    element1 = element1_loopVariable;
                     // Only readings that carry re_restr start their own group here. Every other
                     // reading waits for the leftover pass below.
                     if (element1.GetElementsByTagName("re_restr").Count > 0)
@@ -74,7 +72,7 @@ namespace OmegaJi
                         jg = new JapaneseGroup();
                         // The indexer returns the first reb child. If a reading has no reb, b is
                         // null and InnerText throws, so every r_ele needs a reb.
-                        b = (System.Xml.XmlElement) (element1["reb"]);
+                        b = element1["reb"];
                         kk = new KanaKanji();
 
                         // Read in the Kana-only element
@@ -84,10 +82,8 @@ namespace OmegaJi
                         keys_used[kk.Text] = 1;
 
 
-                        System.Xml.XmlElement element2;
-                        foreach (System.Xml.XmlElement element2_loopVariable in element1.GetElementsByTagName("re_inf"))
+                        foreach (System.Xml.XmlElement element2 in element1.GetElementsByTagName("re_inf"))
                         {
-                            element2 = element2_loopVariable;
                             kk.Comment.Add(element2.InnerText.Trim());
                         }
 
@@ -100,22 +96,18 @@ namespace OmegaJi
                         jg.KanaList.Add(kk);
 
                         // Look up the entries in k_ele that are restricted by this one, by traversing the k_ele sections
-                        System.Xml.XmlElement element3;
-                        foreach (System.Xml.XmlElement element3_loopVariable in element1.GetElementsByTagName("re_restr"))
+                        foreach (System.Xml.XmlElement element3 in element1.GetElementsByTagName("re_restr"))
                         {
-                            element3 = element3_loopVariable;
-                            System.Xml.XmlElement element4;
                             // Every k_ele is scanned for each re_restr, and kanji are matched by
                             // trimmed text. Example: a reading with re_restr A and B, in an entry
                             // with kanji A, B and C, gives a group with kanji A and B, and C is
                             // left for the final group. A re_restr that names no keb adds nothing.
                             // A kanji named by two readings appears in both groups.
-                            foreach (System.Xml.XmlElement element4_loopVariable in Root.GetElementsByTagName("k_ele"))
+                            foreach (System.Xml.XmlElement element4 in Root.GetElementsByTagName("k_ele"))
                             {
-                                element4 = element4_loopVariable;
                                 // A k_ele without a keb would make c null and InnerText throw
                                 // here.
-                                c = (System.Xml.XmlElement) (element4["keb"]);
+                                c = element4["keb"];
                                 if ((c.InnerText.Trim() == element3.InnerText.Trim()))
                                 {
                                     // Kanji form that is restricted by the current Kana-only grp.                
@@ -126,10 +118,8 @@ namespace OmegaJi
                                     keys_used[kk.Text] = 1;
 
                                     //... store the comments in the object class
-                                    System.Xml.XmlElement element5;
-                                    foreach (System.Xml.XmlElement element5_loopVariable in element4.GetElementsByTagName("ke_inf"))
+                                    foreach (System.Xml.XmlElement element5 in element4.GetElementsByTagName("ke_inf"))
                                     {
-                                        element5 = element5_loopVariable;
                                         kk.Comment.Add(element5.InnerText.Trim());
                                     }
                                     jg.KanjiList.Add(kk);
@@ -146,13 +136,11 @@ namespace OmegaJi
 				// Deal with unrestricted Kana-Only and Kanji only grouped readings/entries separately.
 				jg = new JapaneseGroup();
                 {
-                    System.Xml.XmlElement element6;
                     // A single fresh group collects the leftovers from both loops, so every
                     // unrestricted reading ends up beside every unrestricted kanji.
-                    foreach (System.Xml.XmlElement element6_loopVariable in Root.GetElementsByTagName("r_ele"))
+                    foreach (System.Xml.XmlElement element6 in Root.GetElementsByTagName("r_ele"))
                     {
-                        element6 = element6_loopVariable;
-                        b = (System.Xml.XmlElement) (element6["reb"]);
+                        b = element6["reb"];
 
                         // The Hashtable indexer returns null for a missing key instead of
                         // throwing, so null means this text was not placed in a restricted group.
@@ -162,10 +150,8 @@ namespace OmegaJi
                             kk = new KanaKanji();
                             kk.Text = b.InnerText.Trim();
 
-                            System.Xml.XmlElement element7;
-                            foreach (System.Xml.XmlElement element7_loopVariable in element6.GetElementsByTagName("re_inf"))
+                            foreach (System.Xml.XmlElement element7 in element6.GetElementsByTagName("re_inf"))
                             {
-                                element7 = element7_loopVariable;
                                 kk.Comment.Add(element7.InnerText.Trim());
                             }
 
@@ -180,11 +166,9 @@ namespace OmegaJi
                         }
                     } //end foreach r_ele
 
-                    System.Xml.XmlElement element8;
-                    foreach (System.Xml.XmlElement element8_loopVariable in Root.GetElementsByTagName("k_ele"))
+                    foreach (System.Xml.XmlElement element8 in Root.GetElementsByTagName("k_ele"))
                     {
-                        element8 = element8_loopVariable;
-                        c = (System.Xml.XmlElement) (element8["keb"]);
+                        c = element8["keb"];
 
                         // Kanji that no re_restr named land here, together with all the leftover
                         // readings gathered above.
@@ -193,10 +177,8 @@ namespace OmegaJi
                             kk = new KanaKanji();
                             kk.Text = c.InnerText.Trim();
 
-                            System.Xml.XmlElement element9;
-                            foreach (System.Xml.XmlElement element9_loopVariable in element8.GetElementsByTagName("ke_inf"))
+                            foreach (System.Xml.XmlElement element9 in element8.GetElementsByTagName("ke_inf"))
                             {
-                                element9 = element9_loopVariable;
                                 kk.Comment.Add(element9.InnerText.Trim());
                             }
                             jg.KanjiList.Add(kk);
@@ -217,12 +199,10 @@ namespace OmegaJi
             if (Root.GetElementsByTagName("sense").Count > 0)
             {
                 // Process all of the senses within the entry.
-                System.Xml.XmlElement element10;
                 // GetElementsByTagName searches all descendants of the root in document order.
                 // Sense numbering in the HTML follows this order.
-                foreach (System.Xml.XmlElement element10_loopVariable in Root.GetElementsByTagName("sense"))
+                foreach (System.Xml.XmlElement element10 in Root.GetElementsByTagName("sense"))
                 {
-                    element10 = element10_loopVariable;
                     MakeEnglishEntry(element10);
                 }
             } // end ENGLISH ENTRY SECTION
@@ -240,57 +220,43 @@ namespace OmegaJi
             EnglishGroup eg = new EnglishGroup();
 
             // Pick up glosses
-            XmlElement element11;
-            foreach (System.Xml.XmlElement element11_loopVariable in root.GetElementsByTagName("gloss"))
+            foreach (System.Xml.XmlElement element11 in root.GetElementsByTagName("gloss"))
             {
-                element11 = element11_loopVariable;
                 eg.Gloss.Add(element11.InnerText.Trim());
             }
 
             // Pick up parts-of-speech
-            XmlElement element12;
             // pos, misc and s_inf texts all go into Comment in that order, so part of speech is
             // listed first when rendered.
-            foreach (System.Xml.XmlElement element12_loopVariable in root.GetElementsByTagName("pos"))
+            foreach (System.Xml.XmlElement element12 in root.GetElementsByTagName("pos"))
             {
-                element12 = element12_loopVariable;
                 eg.Comment.Add(element12.InnerText.Trim());
             }
 
-            XmlElement element13;
-            foreach (System.Xml.XmlElement element13_loopVariable in root.GetElementsByTagName("misc"))
+            foreach (System.Xml.XmlElement element13 in root.GetElementsByTagName("misc"))
             {
-                element13 = element13_loopVariable;
                 eg.Comment.Add(element13.InnerText.Trim());
             }
 
-            XmlElement element14;
-            foreach (System.Xml.XmlElement element14_loopVariable in root.GetElementsByTagName("s_inf"))
+            foreach (System.Xml.XmlElement element14 in root.GetElementsByTagName("s_inf"))
             {
-                element14 = element14_loopVariable;
                 eg.Comment.Add(element14.InnerText.Trim());
             }
 
-            XmlElement element15;
             // xref and ant texts share XRef, xrefs first, so later they cannot be told apart.
-            foreach (System.Xml.XmlElement element15_loopVariable in root.GetElementsByTagName("xref"))
+            foreach (System.Xml.XmlElement element15 in root.GetElementsByTagName("xref"))
             {
-                element15 = element15_loopVariable;
                 eg.XRef.Add(element15.InnerText.Trim());
             }
 
-            XmlElement element16;
-            foreach (System.Xml.XmlElement element16_loopVariable in root.GetElementsByTagName("ant"))
+            foreach (System.Xml.XmlElement element16 in root.GetElementsByTagName("ant"))
             {
-                element16 = element16_loopVariable;
                 eg.XRef.Add(element16.InnerText.Trim());
             }
 
             // Pick up examples
-            XmlElement element17;
-            foreach (System.Xml.XmlElement element17_loopVariable in root.GetElementsByTagName("example"))
+            foreach (System.Xml.XmlElement element17 in root.GetElementsByTagName("example"))
             {
-                element17 = element17_loopVariable;
                 eg.Example.Add(element17.InnerText.Trim());
             }
 

@@ -54,14 +54,10 @@ namespace OmegaJi
 			System.Xml.XmlElement root = doc.DocumentElement;
 
             int tmpscore;
-            XmlElement el;
-            foreach (System.Xml.XmlElement el_loopVariable in root.GetElementsByTagName("r_ele"))
+            foreach (System.Xml.XmlElement el in root.GetElementsByTagName("r_ele"))
             {
-                el = el_loopVariable;
-                XmlElement pel;
-                foreach (System.Xml.XmlElement pel_loopVariable in el.GetElementsByTagName("re_pri"))
+                foreach (System.Xml.XmlElement pel in el.GetElementsByTagName("re_pri"))
                 {
-                    pel = pel_loopVariable;
                     if (pel.InnerText.Trim().StartsWith("nf")) 
                     {
                         tmpscore = 100-System.Convert.ToInt32(pel.InnerText.Trim().Substring(2));
@@ -73,13 +69,10 @@ namespace OmegaJi
 
             // Kanji priorities follow the same rule, and the result is the maximum over readings
             // and kanji together.
-            foreach (System.Xml.XmlElement el_loopVariable in root.GetElementsByTagName("k_ele"))
+            foreach (System.Xml.XmlElement el in root.GetElementsByTagName("k_ele"))
             {
-                el = el_loopVariable;
-                XmlElement pel;
-                foreach (System.Xml.XmlElement pel_loopVariable in el.GetElementsByTagName("ke_pri"))
+                foreach (System.Xml.XmlElement pel in el.GetElementsByTagName("ke_pri"))
                 {
-                    pel = pel_loopVariable;
                     if (pel.InnerText.Trim().StartsWith("nf")) 
                     {
                         tmpscore = 100-System.Convert.ToInt32(pel.InnerText.Trim().Substring(2));
@@ -101,10 +94,8 @@ namespace OmegaJi
             entryType = Code.GetEntryType(Entry);
 
             // Ripping through entry replacing codes to their meanings for ALL hashtable values.
-            string i;
-            foreach (string i_loopVariable in Code.Codes.Keys)
+            foreach (string i in Code.Codes.Keys)
             {
-                i = i_loopVariable;
                 // Each key K turns every "&K;" into Code.Get(K). This runs before
                 // ParserObjectClass, so the parsed comments carry the replaced text.
                 Entry = Entry.Replace("&" + i + ";", Code.Get(i));
@@ -117,21 +108,15 @@ namespace OmegaJi
 
 			//<-------------------------------Layout for Japanese Entry------------------->
 
-            ParserObjectClass.KanaKanji kks;
-
 			// HTML is appended to, not reset, so each call adds another table.
 			HTML+="<table class=\"entry\"><tr>\n";
 			HTML+="<td class=\"japanese\">\n";
 
-            ParserObjectClass.JapaneseGroup jg;
-            ParserObjectClass.KanaKanji kk;
-            foreach (ParserObjectClass.JapaneseGroup jg_loopVariable in pr.JAPANESEgroups)
+            foreach (ParserObjectClass.JapaneseGroup jg in pr.JAPANESEgroups)
             {
-                jg = jg_loopVariable;
                 HTML += "<div class=\"kanji\">\n";
-                foreach (ParserObjectClass.KanaKanji kk_loopVariable in jg.KanjiList)
+                foreach (ParserObjectClass.KanaKanji kk in jg.KanjiList)
                 {
-                    kk = kk_loopVariable;
                     HTML = HTML + "<div class=\"main\">" + kk.Text + "。</div>\n";
 
                     if (kk.Comment.Count > 0)
@@ -147,9 +132,8 @@ namespace OmegaJi
                 // Kana forms sit inside full-width parentheses, and every form ends with 。.
                 HTML += "<div class=\"kana\">（";
 
-                foreach (ParserObjectClass.KanaKanji kks_loopVariable in jg.KanaList)
+                foreach (ParserObjectClass.KanaKanji kks in jg.KanaList)
                 {
-                    kks = kks_loopVariable;
                     HTML = HTML + "<div class=\"main\">" + kks.Text + "。</div>\n";
                     if (kks.Comment.Count > 0)
                     {
@@ -167,11 +151,9 @@ namespace OmegaJi
 			HTML+="<td class=\"english\">";
 			// Senses are numbered from 1, in the order of pr.ENGLISHgroups.
 			int c2=0;
-            ParserObjectClass.EnglishGroup eng;
 
-            foreach (ParserObjectClass.EnglishGroup eng_loopVariable in pr.ENGLISHgroups)
+            foreach (ParserObjectClass.EnglishGroup eng in pr.ENGLISHgroups)
             {
-                eng = eng_loopVariable;
                 c2++;
                 HTML = HTML + "<div class=\"sense\"> (" + c2.ToString() + ") ";
 
