@@ -63,16 +63,16 @@ namespace OmegaJi
 				// Process each of the repeated r_ele (reading element) elements.
                 // keys_used records every kana and kanji text placed in a restricted group. The
                 // second pass reads it to decide what is left over.
-                foreach (System.Xml.XmlElement element1 in Root.GetElementsByTagName("r_ele"))
+                foreach (System.Xml.XmlElement reading in Root.GetElementsByTagName("r_ele"))
                 {
                     // Only readings that carry re_restr start their own group here. Every other
                     // reading waits for the leftover pass below.
-                    if (element1.GetElementsByTagName("re_restr").Count > 0)
+                    if (reading.GetElementsByTagName("re_restr").Count > 0)
                     {
                         jg = new JapaneseGroup();
                         // The indexer returns the first reb child. If a reading has no reb, b is
                         // null and InnerText throws, so every r_ele needs a reb.
-                        b = element1["reb"];
+                        b = reading["reb"];
                         kk = new KanaKanji();
 
                         // Read in the Kana-only element
@@ -82,12 +82,12 @@ namespace OmegaJi
                         keys_used[kk.Text] = 1;
 
 
-                        foreach (System.Xml.XmlElement element2 in element1.GetElementsByTagName("re_inf"))
+                        foreach (System.Xml.XmlElement info in reading.GetElementsByTagName("re_inf"))
                         {
-                            kk.Comment.Add(element2.InnerText.Trim());
+                            kk.Comment.Add(info.InnerText.Trim());
                         }
 
-                        if (element1.GetElementsByTagName("re_nokanji").Count > 0)
+                        if (reading.GetElementsByTagName("re_nokanji").Count > 0)
                         {
                             kk.Comment.Add("Not the true reading of the kanji");
                         }
@@ -96,19 +96,19 @@ namespace OmegaJi
                         jg.KanaList.Add(kk);
 
                         // Look up the entries in k_ele that are restricted by this one, by traversing the k_ele sections
-                        foreach (System.Xml.XmlElement element3 in element1.GetElementsByTagName("re_restr"))
+                        foreach (System.Xml.XmlElement restriction in reading.GetElementsByTagName("re_restr"))
                         {
                             // Every k_ele is scanned for each re_restr, and kanji are matched by
                             // trimmed text. Example: a reading with re_restr A and B, in an entry
                             // with kanji A, B and C, gives a group with kanji A and B, and C is
                             // left for the final group. A re_restr that names no keb adds nothing.
                             // A kanji named by two readings appears in both groups.
-                            foreach (System.Xml.XmlElement element4 in Root.GetElementsByTagName("k_ele"))
+                            foreach (System.Xml.XmlElement kanji in Root.GetElementsByTagName("k_ele"))
                             {
                                 // A k_ele without a keb would make c null and InnerText throw
                                 // here.
-                                c = element4["keb"];
-                                if ((c.InnerText.Trim() == element3.InnerText.Trim()))
+                                c = kanji["keb"];
+                                if ((c.InnerText.Trim() == restriction.InnerText.Trim()))
                                 {
                                     // Kanji form that is restricted by the current Kana-only grp.                
                                     kk = new KanaKanji();
@@ -118,9 +118,9 @@ namespace OmegaJi
                                     keys_used[kk.Text] = 1;
 
                                     //... store the comments in the object class
-                                    foreach (System.Xml.XmlElement element5 in element4.GetElementsByTagName("ke_inf"))
+                                    foreach (System.Xml.XmlElement info in kanji.GetElementsByTagName("ke_inf"))
                                     {
-                                        kk.Comment.Add(element5.InnerText.Trim());
+                                        kk.Comment.Add(info.InnerText.Trim());
                                     }
                                     jg.KanjiList.Add(kk);
                                 } //end if
@@ -138,9 +138,9 @@ namespace OmegaJi
                 {
                     // A single fresh group collects the leftovers from both loops, so every
                     // unrestricted reading ends up beside every unrestricted kanji.
-                    foreach (System.Xml.XmlElement element6 in Root.GetElementsByTagName("r_ele"))
+                    foreach (System.Xml.XmlElement reading in Root.GetElementsByTagName("r_ele"))
                     {
-                        b = element6["reb"];
+                        b = reading["reb"];
 
                         // The Hashtable indexer returns null for a missing key instead of
                         // throwing, so null means this text was not placed in a restricted group.
@@ -150,14 +150,14 @@ namespace OmegaJi
                             kk = new KanaKanji();
                             kk.Text = b.InnerText.Trim();
 
-                            foreach (System.Xml.XmlElement element7 in element6.GetElementsByTagName("re_inf"))
+                            foreach (System.Xml.XmlElement info in reading.GetElementsByTagName("re_inf"))
                             {
-                                kk.Comment.Add(element7.InnerText.Trim());
+                                kk.Comment.Add(info.InnerText.Trim());
                             }
 
                             // Leftover readings get the same comments as restricted ones, so both
                             // paths render alike.
-                            if (element6.GetElementsByTagName("re_nokanji").Count > 0)
+                            if (reading.GetElementsByTagName("re_nokanji").Count > 0)
                             {
                                 kk.Comment.Add("Not the true reading of the kanji");
                             }
@@ -166,9 +166,9 @@ namespace OmegaJi
                         }
                     } //end foreach r_ele
 
-                    foreach (System.Xml.XmlElement element8 in Root.GetElementsByTagName("k_ele"))
+                    foreach (System.Xml.XmlElement kanji in Root.GetElementsByTagName("k_ele"))
                     {
-                        c = element8["keb"];
+                        c = kanji["keb"];
 
                         // Kanji that no re_restr named land here, together with all the leftover
                         // readings gathered above.
@@ -177,9 +177,9 @@ namespace OmegaJi
                             kk = new KanaKanji();
                             kk.Text = c.InnerText.Trim();
 
-                            foreach (System.Xml.XmlElement element9 in element8.GetElementsByTagName("ke_inf"))
+                            foreach (System.Xml.XmlElement info in kanji.GetElementsByTagName("ke_inf"))
                             {
-                                kk.Comment.Add(element9.InnerText.Trim());
+                                kk.Comment.Add(info.InnerText.Trim());
                             }
                             jg.KanjiList.Add(kk);
                         } //end if
@@ -201,9 +201,9 @@ namespace OmegaJi
                 // Process all of the senses within the entry.
                 // GetElementsByTagName searches all descendants of the root in document order.
                 // Sense numbering in the HTML follows this order.
-                foreach (System.Xml.XmlElement element10 in Root.GetElementsByTagName("sense"))
+                foreach (System.Xml.XmlElement sense in Root.GetElementsByTagName("sense"))
                 {
-                    MakeEnglishEntry(element10);
+                    MakeEnglishEntry(sense);
                 }
             } // end ENGLISH ENTRY SECTION
 		} // end constructor
@@ -220,44 +220,44 @@ namespace OmegaJi
             EnglishGroup eg = new EnglishGroup();
 
             // Pick up glosses
-            foreach (System.Xml.XmlElement element11 in root.GetElementsByTagName("gloss"))
+            foreach (System.Xml.XmlElement gloss in root.GetElementsByTagName("gloss"))
             {
-                eg.Gloss.Add(element11.InnerText.Trim());
+                eg.Gloss.Add(gloss.InnerText.Trim());
             }
 
             // Pick up parts-of-speech
             // pos, misc and s_inf texts all go into Comment in that order, so part of speech is
             // listed first when rendered.
-            foreach (System.Xml.XmlElement element12 in root.GetElementsByTagName("pos"))
+            foreach (System.Xml.XmlElement pos in root.GetElementsByTagName("pos"))
             {
-                eg.Comment.Add(element12.InnerText.Trim());
+                eg.Comment.Add(pos.InnerText.Trim());
             }
 
-            foreach (System.Xml.XmlElement element13 in root.GetElementsByTagName("misc"))
+            foreach (System.Xml.XmlElement misc in root.GetElementsByTagName("misc"))
             {
-                eg.Comment.Add(element13.InnerText.Trim());
+                eg.Comment.Add(misc.InnerText.Trim());
             }
 
-            foreach (System.Xml.XmlElement element14 in root.GetElementsByTagName("s_inf"))
+            foreach (System.Xml.XmlElement info in root.GetElementsByTagName("s_inf"))
             {
-                eg.Comment.Add(element14.InnerText.Trim());
+                eg.Comment.Add(info.InnerText.Trim());
             }
 
             // xref and ant texts share XRef, xrefs first, so later they cannot be told apart.
-            foreach (System.Xml.XmlElement element15 in root.GetElementsByTagName("xref"))
+            foreach (System.Xml.XmlElement xref in root.GetElementsByTagName("xref"))
             {
-                eg.XRef.Add(element15.InnerText.Trim());
+                eg.XRef.Add(xref.InnerText.Trim());
             }
 
-            foreach (System.Xml.XmlElement element16 in root.GetElementsByTagName("ant"))
+            foreach (System.Xml.XmlElement ant in root.GetElementsByTagName("ant"))
             {
-                eg.XRef.Add(element16.InnerText.Trim());
+                eg.XRef.Add(ant.InnerText.Trim());
             }
 
             // Pick up examples
-            foreach (System.Xml.XmlElement element17 in root.GetElementsByTagName("example"))
+            foreach (System.Xml.XmlElement example in root.GetElementsByTagName("example"))
             {
-                eg.Example.Add(element17.InnerText.Trim());
+                eg.Example.Add(example.InnerText.Trim());
             }
 
             // The group is appended even when the sense has no gloss.
