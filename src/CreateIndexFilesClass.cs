@@ -133,7 +133,7 @@ namespace OmegaJi {
             if (position == null) { return 5; }
             switch (Progress) {
                 case 0: return 5;
-                case 1: return System.Convert.ToInt32(System.Convert.ToDouble(5)+System.Convert.ToDouble(75)*(System.Convert.ToDouble(position.begin)/System.Convert.ToDouble(position.end)));
+                case 1: return System.Convert.ToInt32(5+75*((double)position.begin/position.end));
                 case 2: return 80;
                 case 3: return 90;
                 case 4: return 95;
