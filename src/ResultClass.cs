@@ -94,11 +94,11 @@ namespace OmegaJi
             entryType = Code.GetEntryType(Entry);
 
             // Ripping through entry replacing codes to their meanings for ALL hashtable values.
-            foreach (string i in Code.Codes.Keys)
+            foreach (string key in Code.Codes.Keys)
             {
                 // Each key K turns every "&K;" into Code.Get(K). This runs before
                 // ParserObjectClass, so the parsed comments carry the replaced text.
-                Entry = Entry.Replace("&" + i + ";", Code.Get(i));
+                Entry = Entry.Replace("&" + key + ";", Code.Get(key));
             }
 
 			// (2) Now split entries accordingly to meanings, #1, #2, #3 and add this to an object
